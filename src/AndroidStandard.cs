@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class AndroidStandard : MonoBehaviour {
+public class AndroidStandard : PlatformNativeManager {
 	
 	#region vars
 	
@@ -15,13 +15,18 @@ public class AndroidStandard : MonoBehaviour {
 	#endregion vars
 	
 #region default unity
+	public void Awake () {
+		NativeManager.androidNativeManager = this;
+		NativeManager.Init();
+	}
+	
 	// Use this for initialization
-	void Start () {
+	public override void Start () {
 	
 	}
 	
 	// Update is called once per frame
-	void Update () {
+	public override void Update () {
 	
 	}
 	#endregion
@@ -55,6 +60,22 @@ public class AndroidStandard : MonoBehaviour {
 		get{
 			return queryReply;
 		}
+	}
+	
+	public override void StartRating(bool useInAppRating = true, bool useQuery = true, bool twoButtonsUse = false)
+	{
+		startRating(useInAppRating, useQuery, twoButtonsUse);
+	}
+	
+	public override bool ShowAnAlert(string title = "Alert", string message = "An undefined alert received.", string[] buttonTitles = null, alertReplyReceiver _receiver = null)
+	{
+		showAnAlert(title, message, buttonTitles, _receiver);
+		return true;
+	}
+	
+	public override void CheckConnection(ConnectionReceiver receiver)
+	{
+		checkConnection(receiver);
 	}
 	
 	

@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 /// alertReply and _reachabilityTestReply each take one string from the native side and only store
 /// or forward it.
 /// </summary>
-public class IOSStandard : MonoBehaviour
+public class IOSStandard : PlatformNativeManager
 {
 	//------------------------------------------
 	// [APPLE IDENTIFICATION]
@@ -71,8 +71,30 @@ public class IOSStandard : MonoBehaviour
 	
 	
 	
+	public void Awake()
+	{
+		NativeManager.iosNativeManager = this;
+		NativeManager.Init();
+	}
+	
+	public override void StartRating(bool useInAppRating = true, bool useQuery = true, bool twoButtonsUse = false)
+	{
+		startRating(useInAppRating, useQuery, twoButtonsUse);
+	}
+	
+	public override bool ShowAnAlert(string title = "Alert", string message = "An undefined alert received.", string[] buttonTitles = null, alertReplyReceiver _receiver = null)
+	{
+		showAnAlert(title, message, buttonTitles, _receiver);
+		return true;
+	}
+	
+	public override void CheckConnection(ConnectionReceiver receiver)
+	{
+		checkConnection(receiver);
+	}
+	
 	// Beim starten des Object.
-	void Start()
+	public override void Start()
 	{
 		if(gameObject == null)
 			return;

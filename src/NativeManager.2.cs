@@ -53,5 +53,5 @@ public abstract class PlatformNativeManager : MonoBehaviour
 }
 
 
-public delegate void alertReplyReceiver(string changedName);
+public delegate void alertReplyReceiver(int buttonIndex);
 public delegate void ConnectionReceiver(bool connection);
