@@ -37,7 +37,7 @@ public class NativeManagerTests
 		return device;
 	}
 
-	internal static string Log(System.Action run)
+	static string Log(System.Action run)
 	{
 		TextWriter console = Console.Out;
 		StringWriter log = new StringWriter();
@@ -104,9 +104,9 @@ public class NativeManagerTests
 	}
 
 	[Theory]
-	[InlineData(RuntimePlatform.IPhonePlayer, "alertReply", "_showAnAlert(T|M|OK)")]
-	[InlineData(RuntimePlatform.Android, "_alertReply", Bridge + "createMoDialog(" + Activity + ", T, M, OK, , )")]
-	public void AlertOnDeviceIsSentAndItsReplyReachesTheReceiverOnce(RuntimePlatform platform, string reply, string sent)
+	[InlineData(RuntimePlatform.IPhonePlayer, "alertReply", "_showAnAlert(T|M|OK)", "_showAnAlert(T|M|Yes|No)")]
+	[InlineData(RuntimePlatform.Android, "_alertReply", Bridge + "createMoDialog(" + Activity + ", T, M, OK, , )", Bridge + "createMoDialog(" + Activity + ", T, M, Yes, No, )")]
+	public void AlertOnDeviceIsSentAndItsReplyReachesTheReceiverOnce(RuntimePlatform platform, string reply, string sent, string sentWithTitles)
 	{
 		List<int> replies = new List<int>();
 		GameObject device = Device(platform);
@@ -115,17 +115,10 @@ public class NativeManagerTests
 		device.SendMessage(reply, "1");
 		device.SendMessage(reply, "1");
 		NativeManager.ShowAnAlert("T", "M", new[] { "Yes", "No" }, replies.Add);
+		Assert.Equal(sentWithTitles, LastCall(platform));
 		device.SendMessage(reply, "Yes");
 		device.SendMessage(reply, "2");
 		Assert.Equal(new[] { 1 }, replies);
-	}
-
-	[Fact]
-	public void AlertOnIOSSendsTheButtonTitles()
-	{
-		Device(RuntimePlatform.IPhonePlayer);
-		NativeManager.ShowAnAlert("T", "M", new[] { "Yes", "No" });
-		Assert.Equal("_showAnAlert(T|M|Yes|No)", LastCall(RuntimePlatform.IPhonePlayer));
 	}
 
 	[Fact]
@@ -151,6 +144,7 @@ public class NativeManagerTests
 		Assert.Equal(sent, LastCall(platform));
 		device.SendMessage("_reachabilityTestReply", "1");
 		device.SendMessage("_reachabilityTestReply", "0");
-		Assert.Equal(new[] { true, false }, answers);
+		device.SendMessage("_reachabilityTestReply", "true");
+		Assert.Equal(new[] { true, false, false }, answers);
 	}
 }
