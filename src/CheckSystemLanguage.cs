@@ -66,6 +66,9 @@ public class CheckSystemLanguage : MonoBehaviour {
 		default:
 			germanObj.enabled = false;
 			russianObj.enabled = false;
+			italianObj.enabled = false;
+			frenchObj.enabled = false;
+			polishObj.enabled = false;
 			break;
 		}
 	}

@@ -113,7 +113,8 @@ public class PuzzlePieceHandler : MonoBehaviour
 
 
 	public void startMoveable(){
-		isMovable = true;
+		// A locked piece keeps its collider off and stays where it is.
+		isMovable = GetComponent<Collider2D>().enabled;
 	} 
 
 	public void stopMoveable(){
@@ -121,13 +122,13 @@ public class PuzzlePieceHandler : MonoBehaviour
 	} 
 	public void checkGameState(){
 		// Within errorMargin (0.1) of the goal on both axes the piece snaps to (goalX, goalY,
-		// 0.1). It locks and runs pieceList only when its z angle is exactly 0.
+		// 0.1). It locks and runs pieceList only when its z angle rounds to 0 or 360.
 		if(transform.parent.transform.position.x >= goalX - errorMargin) {
 			if (transform.parent.transform.position.x <= goalX + errorMargin) {
 				if (transform.parent.transform.position.y >= goalY - errorMargin) {
 					if (transform.parent.transform.position.y <= goalY + errorMargin) {
 						transform.parent.transform.position = new Vector3(goalX,goalY, 0.1f);
-						if(transform.parent.transform.eulerAngles.z == 0) {
+						if(Mathf.Round(transform.parent.transform.eulerAngles.z) % 360 == 0) {
 							// Disabling the collider ends mouse input for this piece, and
 							// sortingOrder -1 draws it behind pieces at order 0 or above.
 							deactivateMoveable();

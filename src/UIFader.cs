@@ -14,6 +14,7 @@ public class UIFader : MonoBehaviour {
 	}
 
 	void StartFadeOut () {
+		StopAllCoroutines();
 		StartCoroutine("FadeOut");
 	}
 
@@ -29,6 +30,7 @@ public class UIFader : MonoBehaviour {
 
 	void StartFadeIn () {
 
+		StopAllCoroutines();
 		StartCoroutine("FadeIn");
 	}
 
@@ -42,6 +44,7 @@ public class UIFader : MonoBehaviour {
 	}
 
 	void StartFadeOutLong () {
+		StopAllCoroutines();
 		StartCoroutine("FadeOutLong");
 	}
 	
@@ -55,6 +58,7 @@ public class UIFader : MonoBehaviour {
 	
 	void StartFadeInLong () {
 
+		StopAllCoroutines();
 		StartCoroutine("FadeInLong");
 	}
 
@@ -70,6 +74,7 @@ public class UIFader : MonoBehaviour {
 	// No animation
 	void InstantOff () {
 
+		StopAllCoroutines();
 		StartCoroutine("SetInstantOff");
 	}
 
@@ -86,6 +91,7 @@ public class UIFader : MonoBehaviour {
 	// No animation
 	void InstantOn () {
 
+		StopAllCoroutines();
 		StartCoroutine("SetInstantOn");
 	}
 

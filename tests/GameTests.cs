@@ -96,10 +96,11 @@ public class GameTests
 	}
 
 	[Fact]
-	public void PuzzleStopsThePiecesWhileAPauseMenuIsOnAndAfterStopPuzzle()
+	public void PuzzleStopsThePiecesWhileAPauseMenuIsOnAndAfterStopPuzzleAndLeavesLockedPiecesLocked()
 	{
 		EngineHost.NewScene();
-		PuzzlePieceHandler piece = Piece(new CountedAction());
+		CountedAction action = new CountedAction();
+		PuzzlePieceHandler piece = Piece(action);
 		PuzzleHandler puzzle = new GameObject("Puzzle").AddComponent<PuzzleHandler>();
 		puzzle.pieces = new[] { piece };
 		KickStarter.playerMenus.pauseMenuIsOn = true;
@@ -118,8 +119,11 @@ public class GameTests
 		Drag(piece, 2, 2);
 		Assert.Equal(new Vector3(1, 1, 0), piece.transform.parent.position);
 		puzzle.startPuzzle();
-		Drag(piece, 2, 2);
-		Assert.Equal(new Vector3(2, 2, 0), piece.transform.parent.position);
+		Drag(piece, 5, 5);
+		Assert.Equal(new Vector3(5, 5, 0.1f), piece.transform.parent.position);
+		puzzle.startPuzzle();
+		EngineHost.RunFrames(1);
+		Assert.Equal(1, action.runs);
 	}
 
 	[Fact]
@@ -137,7 +141,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void FaderFadesOutInHalfASecondInLongInTwoAndAHalfAndOffAtOnce()
+	public void FaderFadesOutInHalfASecondInLongInTwoAndAHalfAndOffAtOnceAndALaterFadeTakesOver()
 	{
 		GameObject panel = NewObject("Panel");
 		CanvasGroup group = panel.AddComponent<CanvasGroup>();
@@ -154,6 +158,11 @@ public class GameTests
 		Assert.Equal(1f, group.alpha);
 		panel.SendMessage("InstantOff");
 		EngineHost.RunFrames(1);
+		Assert.Equal(0f, group.alpha);
+		panel.SendMessage("StartFadeIn");
+		EngineHost.RunFrames(10);
+		panel.SendMessage("StartFadeOut");
+		EngineHost.RunFrames(31);
 		Assert.Equal(0f, group.alpha);
 	}
 
@@ -214,6 +223,7 @@ public class GameTests
 	[Theory]
 	[InlineData(SystemLanguage.German, new[] { true, false, false, false, false })]
 	[InlineData(SystemLanguage.French, new[] { false, false, false, true, false })]
+	[InlineData(SystemLanguage.English, new[] { false, false, false, false, false })]
 	public void LanguageSignOfTheSystemLanguageIsShown(SystemLanguage language, bool[] shown)
 	{
 		Application.systemLanguage = language;

@@ -46,6 +46,11 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
+		public static float Round(float f)
+		{
+			return (float)Math.Round(f);
+		}
+
 		public static float Repeat(float t, float length)
 		{
 			return t - (float)Math.Floor(t / length) * length;

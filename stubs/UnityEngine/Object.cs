@@ -142,6 +142,11 @@ namespace UnityEngine
 		{
 			EngineHost.coroutines.Add((this, (IEnumerator)Call(methodName)));
 		}
+
+		public void StopAllCoroutines()
+		{
+			EngineHost.coroutines.RemoveAll(coroutine => coroutine.owner == this);
+		}
 	}
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
